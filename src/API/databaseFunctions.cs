@@ -1,0 +1,364 @@
+using System;
+using System.Net;
+using System.Text;
+using System.Collections.Generic;
+
+
+namespace ElvoBex.API
+{
+    using System;
+    using System.Windows.Forms;
+    using System.Net;
+    using System.Collections.Generic;
+    using System.Web.Script.Serialization;
+
+    using ElvoBex.Models;
+
+    /// <summary>
+    /// Each call creates its own WebClient and blocks the calling thread until the service answers.
+    /// Every exception is swallowed, so callers cannot tell a network or parse failure from an
+    /// empty result.
+    /// </summary>
+    class databaseFunctions
+    {
+        /// <summary>
+        /// Asks only for tags with closed=false. Unlike the list loaders below, this returns null
+        /// on failure instead of an empty list, so callers must check for null.
+        /// </summary>
+        public static List<WeightTags> loadOpenWeightTags()
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                // This header describes the request. The response body is decoded on its own
+                // further down.
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
+                byte[] result = wc.DownloadData("https://vineyard-api.example/API/WeightTags?closed=false");
+
+                if (result != null)
+                {
+                    JavaScriptSerializer js = new JavaScriptSerializer();
+
+                    // Encoding.Default is the machine's code page on .NET Framework. Any charset
+                    // the response declares is not consulted.
+                    string requeststring = System.Text.Encoding.Default.GetString(result);
+
+                    // JavaScriptSerializer does not read the Newtonsoft JsonProperty attributes on
+                    // the models, so JSON keys must match the property names themselves.
+                    return (js.Deserialize<List<WeightTags>>(requeststring));
+                }
+                else
+                {
+                    return null;
+                }
+
+            }
+            catch { }
+
+            return null;
+        }
+
+
+        /// <summary>
+        /// WebClient throws on an error status, so an unknown id also ends in the catch and returns
+        /// null.
+        /// </summary>
+        public static varietal loadVarietal(Guid id)
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
+                // Guid.ToString() gives the hyphenated 36-character form, e.g.
+                // 0f8fad5b-d9cb-469f-a165-70867728950e.
+                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Varietals/" + id.ToString());
+
+                if (result != null)
+                {
+                    JavaScriptSerializer js = new JavaScriptSerializer();
+
+                    string requeststring = System.Text.Encoding.Default.GetString(result);
+
+                    return (js.Deserialize<varietal>(requeststring));
+                }
+                else
+                {
+                    return null;
+                }
+
+            }
+            catch { }
+
+            return null;
+        }
+
+        /// <summary>
+        /// List loaders return an empty list on any failure, so an outage looks the same as no
+        /// data.
+        /// </summary>
+        public static List<varietal> loadVarietalsGrown()
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
+                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Varietals/grown");
+
+                if (result != null)
+                {
+                    JavaScriptSerializer js = new JavaScriptSerializer();
+
+                    string requeststring = System.Text.Encoding.Default.GetString(result);
+
+                    return (js.Deserialize<List<varietal>>(requeststring));
+                }
+                else
+                {
+                    return new List<varietal>();
+                }
+
+            }
+            catch { }
+
+            return new List<varietal>();
+        }
+
+        public static List<varietal> loadVarietalsForBlock(Guid id)
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
+                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Varietals/block/" + id.ToString());
+
+                if (result != null)
+                {
+                    JavaScriptSerializer js = new JavaScriptSerializer();
+
+                    string requeststring = System.Text.Encoding.Default.GetString(result);
+
+                    return (js.Deserialize<List<varietal>>(requeststring));
+                }
+                else
+                {
+                    return new List<varietal>();
+                }
+
+            }
+            catch { }
+
+            return new List<varietal>();
+        }
+
+
+        /// <summary>
+        /// The whole list goes in one PUT body. An empty list serializes as [] and a null list as
+        /// null. Errors are discarded, so the caller never learns whether the save succeeded.
+        /// </summary>
+        public static void saveBlockVarietals(Guid id, List<varietal> varietals)
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers.Add(HttpRequestHeader.ContentType, "application/json;charset=UTF-8");
+
+                JavaScriptSerializer js = new JavaScriptSerializer();
+
+                string requeststring = js.Serialize(varietals);
+
+                wc.UploadString("https://vineyard-api.example/API/Blocks/varietals/" + id.ToString(), "PUT", requeststring);
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// The serializer writes every public property, so the block's varietals list is posted
+        /// with it. No result or error reaches the caller.
+        /// </summary>
+        public static void saveBlock(block block)
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers.Add(HttpRequestHeader.ContentType, "application/json;charset=UTF-8");
+
+                JavaScriptSerializer js = new JavaScriptSerializer();
+
+                string requeststring = js.Serialize(block);
+
+                wc.UploadString("https://vineyard-api.example/API/Blocks", "POST", requeststring);
+            }
+            catch { }
+        }
+
+        public static void deleteBlock(Guid id)
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
+
+                // UploadString is used only to send the DELETE verb. The empty string means the
+                // request carries no body.
+                wc.UploadString("https://vineyard-api.example/API/Blocks/" + id.ToString(), "DELETE", "");
+            }
+            catch { }
+        }
+
+        public static List<vineyard> loadVineyards()
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
+                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Vineyards");
+
+                if (result != null)
+                {
+                    JavaScriptSerializer js = new JavaScriptSerializer();
+
+                    string requeststring = System.Text.Encoding.Default.GetString(result);
+
+                    return (js.Deserialize<List<vineyard>>(requeststring));
+                }
+                else
+                {
+                    return new List<vineyard>();
+                }
+
+            }
+            catch { }
+
+            return new List<vineyard>();
+        }
+        /// <summary>
+        /// Returns null on failure, while loadVineyards returns an empty list.
+        /// </summary>
+        public static vineyard loadVineyard(Guid id)
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
+                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Vineyards/" + id.ToString());
+
+                if (result != null)
+                {
+                    JavaScriptSerializer js = new JavaScriptSerializer();
+
+                    string requeststring = System.Text.Encoding.Default.GetString(result);
+
+                    return (js.Deserialize<vineyard>(requeststring));
+                }
+                else
+                {
+                    return null;
+                }
+            }
+            catch { }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Nested blocks and their varietals are serialized into the same POST body. A failure is
+        /// silent.
+        /// </summary>
+        public static void saveVineyard(vineyard vineyard)
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers.Add(HttpRequestHeader.ContentType, "application/json;charset=UTF-8");
+
+                JavaScriptSerializer js = new JavaScriptSerializer();
+
+                string requeststring = js.Serialize(vineyard);
+
+                wc.UploadString("https://vineyard-api.example/API/Vineyards", "POST", requeststring);
+            }
+            catch { }
+        }
+
+        public static List<block> loadBlocks()
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
+                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Blocks");
+
+                if (result != null)
+                {
+                    JavaScriptSerializer js = new JavaScriptSerializer();
+
+                    string requeststring = System.Text.Encoding.Default.GetString(result);
+
+                    return (js.Deserialize<List<block>>(requeststring));
+                }
+                else
+                {
+                    return new List<block>();
+                }
+
+            }
+            catch { }
+
+            return new List<block>();
+        }
+
+        public static List<block> loadBlocksForVineyard(Guid id)
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
+                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Blocks/vineyard/" + id.ToString());
+
+                if (result != null)
+                {
+                    JavaScriptSerializer js = new JavaScriptSerializer();
+
+                    string requeststring = System.Text.Encoding.Default.GetString(result);
+
+                    return (js.Deserialize<List<block>>(requeststring));
+                }
+                else
+                {
+                    return new List<block>();
+                }
+            }
+            catch { }
+
+            return new List<block>();
+        }
+
+        public static block loadBlock(Guid id)
+        {
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
+                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Blocks/" + id.ToString());
+
+                if (result != null)
+                {
+                    JavaScriptSerializer js = new JavaScriptSerializer();
+
+                    string requeststring = System.Text.Encoding.Default.GetString(result);
+
+                    return (js.Deserialize<block>(requeststring));
+                }
+                else
+                {
+                    return null;
+                }
+            }
+            catch { }
+
+            return null;
+        }
+
+
+    }
+}
