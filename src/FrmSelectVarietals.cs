@@ -117,13 +117,13 @@ namespace ElvoBex
             }
             else
             {
-                // Cell elements are reused as the grid scrolls, so borders set for the current row
-                // must be reset on every other row.
-                e.CellElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.BorderBoxStyleProperty, Telerik.WinControls.ValueResetFlags.Style);
-                e.CellElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.BorderTopColorProperty, Telerik.WinControls.ValueResetFlags.Style);
-                e.CellElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.BorderBottomColorProperty, Telerik.WinControls.ValueResetFlags.Style);
-                e.CellElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.BorderLeftColorProperty, Telerik.WinControls.ValueResetFlags.Style);
-                e.CellElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.BorderRightColorProperty, Telerik.WinControls.ValueResetFlags.Style);
+                // Cell elements are reused as the grid scrolls, so local border values set for the
+                // current row must be reset on every other row.
+                e.CellElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.BorderBoxStyleProperty, Telerik.WinControls.ValueResetFlags.Local);
+                e.CellElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.BorderTopColorProperty, Telerik.WinControls.ValueResetFlags.Local);
+                e.CellElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.BorderBottomColorProperty, Telerik.WinControls.ValueResetFlags.Local);
+                e.CellElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.BorderLeftColorProperty, Telerik.WinControls.ValueResetFlags.Local);
+                e.CellElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.BorderRightColorProperty, Telerik.WinControls.ValueResetFlags.Local);
             }
 
             if (e.CellElement.IsCurrent)
@@ -134,9 +134,9 @@ namespace ElvoBex
             else
             {
                 e.CellElement.NumberOfColors = 1;
-                // Resets the back colour so a reused cell doesn't keep the highlight from a
+                // Resets the local back colour so a reused cell doesn't keep the highlight from a
                 // previous current cell.
-                e.CellElement.ResetValue(Telerik.WinControls.VisualElement.BackColorProperty, Telerik.WinControls.ValueResetFlags.Style);
+                e.CellElement.ResetValue(Telerik.WinControls.VisualElement.BackColorProperty, Telerik.WinControls.ValueResetFlags.Local);
             }
         }
     }

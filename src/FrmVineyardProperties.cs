@@ -6,6 +6,7 @@ using ElvoBex.Models;
 
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
+using MessageBox = Telerik.WinControls.RadMessageBox;
 
 namespace ElvoBex
 {

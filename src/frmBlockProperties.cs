@@ -6,6 +6,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.Layouts;
 using Telerik.WinControls.UI;
 using ElvoBex.Models;
+using MessageBox = Telerik.WinControls.RadMessageBox;
 
 namespace ElvoBex
 {
@@ -31,7 +32,8 @@ namespace ElvoBex
 		{
 			this.block = block;
 			InitializeComponent();
-			// Loaded here because Load reads the vineyard's size units.
+			// Loaded here because Load reads the vineyard's size units. A vineyard not saved yet
+			// is not found and gives null, and its blocks keep the acres label.
 			vineyard = ElvoBex.API.databaseFunctions.loadVineyard(block.vineyard);
 		}
 
@@ -69,7 +71,7 @@ namespace ElvoBex
 		private void FrmBlockProperties_Load(object sender, EventArgs e)
 		{
 			// A sizeUnits of 1 means hectares; any other value keeps the acres label.
-			if (vineyard.sizeUnits == 1)
+			if (vineyard != null && vineyard.sizeUnits == 1)
 			{
 				radLabelSize.Text = "Size (in hectars)";
 			}

@@ -22,8 +22,8 @@ namespace ElvoBex.API
     class databaseFunctions
     {
         /// <summary>
-        /// Asks only for tags with closed=false. Unlike the list loaders below, this returns null
-        /// on failure instead of an empty list, so callers must check for null.
+        /// Asks only for tags with closed=false. Like the list loaders below, this returns an
+        /// empty list on failure.
         /// </summary>
         public static List<WeightTags> loadOpenWeightTags()
         {
@@ -33,7 +33,7 @@ namespace ElvoBex.API
                 // This header describes the request. The response body is decoded on its own
                 // further down.
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
-                byte[] result = wc.DownloadData("https://vineyard-api.example/API/WeightTags?closed=false");
+                byte[] result = wc.DownloadData(Properties.Settings.Default.ApiUrl + "WeightTags?closed=false");
 
                 if (result != null)
                 {
@@ -49,13 +49,13 @@ namespace ElvoBex.API
                 }
                 else
                 {
-                    return null;
+                    return new List<WeightTags>();
                 }
 
             }
             catch { }
 
-            return null;
+            return new List<WeightTags>();
         }
 
 
@@ -71,7 +71,7 @@ namespace ElvoBex.API
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
                 // Guid.ToString() gives the hyphenated 36-character form, e.g.
                 // 0f8fad5b-d9cb-469f-a165-70867728950e.
-                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Varietals/" + id.ToString());
+                byte[] result = wc.DownloadData(Properties.Settings.Default.ApiUrl + "Varietals/" + id.ToString());
 
                 if (result != null)
                 {
@@ -102,7 +102,7 @@ namespace ElvoBex.API
             {
                 WebClient wc = new WebClient();
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
-                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Varietals/grown");
+                byte[] result = wc.DownloadData(Properties.Settings.Default.ApiUrl + "Varietals/grown");
 
                 if (result != null)
                 {
@@ -129,7 +129,7 @@ namespace ElvoBex.API
             {
                 WebClient wc = new WebClient();
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
-                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Varietals/block/" + id.ToString());
+                byte[] result = wc.DownloadData(Properties.Settings.Default.ApiUrl + "Varietals/block/" + id.ToString());
 
                 if (result != null)
                 {
@@ -166,7 +166,7 @@ namespace ElvoBex.API
 
                 string requeststring = js.Serialize(varietals);
 
-                wc.UploadString("https://vineyard-api.example/API/Blocks/varietals/" + id.ToString(), "PUT", requeststring);
+                wc.UploadString(Properties.Settings.Default.ApiUrl + "Blocks/varietals/" + id.ToString(), "PUT", requeststring);
             }
             catch { }
         }
@@ -186,7 +186,7 @@ namespace ElvoBex.API
 
                 string requeststring = js.Serialize(block);
 
-                wc.UploadString("https://vineyard-api.example/API/Blocks", "POST", requeststring);
+                wc.UploadString(Properties.Settings.Default.ApiUrl + "Blocks", "POST", requeststring);
             }
             catch { }
         }
@@ -200,7 +200,7 @@ namespace ElvoBex.API
 
                 // UploadString is used only to send the DELETE verb. The empty string means the
                 // request carries no body.
-                wc.UploadString("https://vineyard-api.example/API/Blocks/" + id.ToString(), "DELETE", "");
+                wc.UploadString(Properties.Settings.Default.ApiUrl + "Blocks/" + id.ToString(), "DELETE", "");
             }
             catch { }
         }
@@ -211,7 +211,7 @@ namespace ElvoBex.API
             {
                 WebClient wc = new WebClient();
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
-                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Vineyards");
+                byte[] result = wc.DownloadData(Properties.Settings.Default.ApiUrl + "Vineyards");
 
                 if (result != null)
                 {
@@ -240,7 +240,7 @@ namespace ElvoBex.API
             {
                 WebClient wc = new WebClient();
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
-                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Vineyards/" + id.ToString());
+                byte[] result = wc.DownloadData(Properties.Settings.Default.ApiUrl + "Vineyards/" + id.ToString());
 
                 if (result != null)
                 {
@@ -275,7 +275,7 @@ namespace ElvoBex.API
 
                 string requeststring = js.Serialize(vineyard);
 
-                wc.UploadString("https://vineyard-api.example/API/Vineyards", "POST", requeststring);
+                wc.UploadString(Properties.Settings.Default.ApiUrl + "Vineyards", "POST", requeststring);
             }
             catch { }
         }
@@ -286,7 +286,7 @@ namespace ElvoBex.API
             {
                 WebClient wc = new WebClient();
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
-                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Blocks");
+                byte[] result = wc.DownloadData(Properties.Settings.Default.ApiUrl + "Blocks");
 
                 if (result != null)
                 {
@@ -313,7 +313,7 @@ namespace ElvoBex.API
             {
                 WebClient wc = new WebClient();
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
-                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Blocks/vineyard/" + id.ToString());
+                byte[] result = wc.DownloadData(Properties.Settings.Default.ApiUrl + "Blocks/vineyard/" + id.ToString());
 
                 if (result != null)
                 {
@@ -339,7 +339,7 @@ namespace ElvoBex.API
             {
                 WebClient wc = new WebClient();
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json;charset=UTF-8";
-                byte[] result = wc.DownloadData("https://vineyard-api.example/API/Blocks/" + id.ToString());
+                byte[] result = wc.DownloadData(Properties.Settings.Default.ApiUrl + "Blocks/" + id.ToString());
 
                 if (result != null)
                 {
