@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using WebSupergoo.ABCpdf11;
 
 namespace WebSupergoo.ABCpdf11
@@ -80,12 +81,15 @@ namespace WebSupergoo.ABCpdf11
         {
             PointF[] points = path.PointCount > 0 ? path.PathPoints : new PointF[0];
             byte[] types = path.PointCount > 0 ? path.PathTypes : new byte[0];
-            List<int> counts = new List<int>();
+            List<List<PointF>> figures = new List<List<PointF>>();
             for (int i = 0; i < points.Length; i++)
             {
-                if ((types[i] & (byte)PathPointType.PathTypeMask) == (byte)PathPointType.Start) counts.Add(0);
-                counts[counts.Count - 1]++;
+                if ((types[i] & (byte)PathPointType.PathTypeMask) == (byte)PathPointType.Start) figures.Add(new List<PointF>());
+                figures[figures.Count - 1].Add(points[i]);
             }
+            // The player refuses the record when a polygon has fewer than three points.
+            figures.RemoveAll(f => f.Count < 3);
+            int pointCount = figures.Sum(f => f.Count);
 
             MemoryStream body = new MemoryStream();
             BinaryWriter writer = new BinaryWriter(body);
@@ -93,16 +97,16 @@ namespace WebSupergoo.ABCpdf11
             Record(writer, 39, 1, 0, 0, 0);   // EMR_CREATEBRUSHINDIRECT: handle 1, solid, black
             Record(writer, 37, 1);            // EMR_SELECTOBJECT
             Record(writer, 19, 1);            // EMR_SETPOLYFILLMODE: alternate
-            if (counts.Count > 0)
+            if (figures.Count > 0)
             {
                 records++;
                 writer.Write(91);             // EMR_POLYPOLYGON16
-                writer.Write(32 + counts.Count * 4 + points.Length * 4);
+                writer.Write(32 + figures.Count * 4 + pointCount * 4);
                 writer.Write(0); writer.Write(0); writer.Write(size.Width - 1); writer.Write(size.Height - 1);
-                writer.Write(counts.Count);
-                writer.Write(points.Length);
-                foreach (int count in counts) writer.Write(count);
-                foreach (PointF point in points)
+                writer.Write(figures.Count);
+                writer.Write(pointCount);
+                foreach (List<PointF> figure in figures) writer.Write(figure.Count);
+                foreach (PointF point in figures.SelectMany(f => f))
                 {
                     writer.Write((short)Math.Round(point.X));
                     writer.Write((short)Math.Round(point.Y));

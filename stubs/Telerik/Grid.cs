@@ -301,7 +301,7 @@ namespace Telerik.WinControls.UI
             Grid.RowPrePaint += FormatRow;
             Grid.CellPainting += PaintCell;
             Grid.CellBeginEdit += InitializeEditor;
-            Grid.CurrentCellDirtyStateChanged += EditorValueChanged;
+            Grid.CellContentClick += EditorValueChanged;
             Grid.CellEndEdit += (sender, e) => ActiveEditor = null;
             Grid.CellValueChanged += WriteToDataSource;
             Grid.SelectionChanged += (sender, e) => SelectionChanged?.Invoke(this, e);
@@ -403,10 +403,13 @@ namespace Telerik.WinControls.UI
             CellEditorInitialized?.Invoke(this, new GridViewCellEventArgs(e.ColumnIndex, ActiveEditor));
         }
 
-        /// <summary>A tick in a check box cell is the editor's value change; it is not committed here.</summary>
-        private void EditorValueChanged(object sender, EventArgs e)
+        /// <summary>
+        /// A click on a check box cell has ticked it in the editor (the cell toggles before the
+        /// event): that is the editor's value change. It is not committed here.
+        /// </summary>
+        private void EditorValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (Grid.IsCurrentCellDirty && ActiveEditor == checkBoxEditor)
+            if (ActiveEditor == checkBoxEditor)
             {
                 checkBoxEditor.OnValueChanged();
                 ValueChanged?.Invoke(this, EventArgs.Empty);
