@@ -105,7 +105,9 @@ namespace ElvoBex.Tests
 
         public static void Click(Control root, string text)
         {
-            Controls(root).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+            Button button = Controls(root).OfType<Button>().First(b => b.Text.Replace("&", "") == text);
+            button.Focus();
+            button.PerformClick();
         }
 
         public static IEnumerable<Control> Controls(Control root)
