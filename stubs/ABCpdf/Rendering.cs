@@ -144,18 +144,15 @@ namespace ABCpdfPrinting
     {
         /// <summary>
         /// Prints the doc's pages to the printer in the settings: their page range when they ask
-        /// for some pages, else all, once a copy.
+        /// for some pages, else all. The settings' copies go to the printer with the job.
         /// </summary>
         public static void Print(Doc doc, string title, PrinterSettings settings)
         {
             bool some = settings.PrintRange == PrintRange.SomePages;
             Queue<int> pages = new Queue<int>();
-            for (int copy = 0; copy < Math.Max((int)settings.Copies, 1); copy++)
+            for (int page = some ? settings.FromPage : 1; page <= (some ? Math.Min(settings.ToPage, doc.PageCount) : doc.PageCount); page++)
             {
-                for (int page = some ? settings.FromPage : 1; page <= (some ? Math.Min(settings.ToPage, doc.PageCount) : doc.PageCount); page++)
-                {
-                    pages.Enqueue(page);
-                }
+                pages.Enqueue(page);
             }
             if (pages.Count == 0) return;
             using (PrintDocument print = new PrintDocument { DocumentName = title, PrinterSettings = settings })
