@@ -54,11 +54,22 @@ namespace Telerik.WinControls.UI
 
     public enum MaskType { None, Numeric, Standard }
 
-    /// <summary>A text box whose Text is the number typed; the mask is kept, not applied.</summary>
+    /// <summary>A text box whose Text is the number typed: a Numeric one takes only digits as typed
+    /// and reads "0" while empty; the Mask format itself is kept, not applied.</summary>
     public class RadMaskedEditBox : TextBox, ISupportInitialize
     {
         public string Mask { get; set; }
         public MaskType MaskType { get; set; }
+        public override string Text
+        {
+            get { return MaskType == MaskType.Numeric && base.Text.Length == 0 ? "0" : base.Text; }
+            set { base.Text = value; }
+        }
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            e.Handled = MaskType == MaskType.Numeric && !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
+            base.OnKeyPress(e);
+        }
         public string ThemeName { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
