@@ -10,6 +10,9 @@ namespace ElvoBex
     {
         List<varietal> varietals;
         block block;
+        // One header font and one cell font serve every cell the grid formats.
+        System.Drawing.Font headerFont = new System.Drawing.Font("Segoe UI", 8.25f);
+        System.Drawing.Font cellFont = new System.Drawing.Font("Segoe UI", 9f);
 
         /// <summary>
         /// Loads every varietal and ticks those already in the given block.
@@ -69,11 +72,11 @@ namespace ElvoBex
             }
             else
             {
-                // When Index is -1, the row's position among the template's ChildRows is used
-                // instead.
-                var visibleRowIndex = e.RowElement.RowInfo.Index;
+                // The row's position among the template's ChildRows follows the sort; Index, its
+                // place in the data, is used only when the row is not among them.
+                var visibleRowIndex = e.RowElement.ViewTemplate.ChildRows.IndexOf(e.RowElement.RowInfo);
                 if (visibleRowIndex == -1)
-                    visibleRowIndex = e.RowElement.ViewTemplate.ChildRows.IndexOf(e.RowElement.RowInfo);
+                    visibleRowIndex = e.RowElement.RowInfo.Index;
 
                 // Even positions are white and odd ones light grey, e.g. 0 white, 1 grey, 2 white.
                 if ((visibleRowIndex & 1) == 0)
@@ -101,12 +104,12 @@ namespace ElvoBex
 
             if (e.CellElement.GetType() == typeof(Telerik.WinControls.UI.GridHeaderCellElement))
             {
-                e.CellElement.Font = new System.Drawing.Font(new System.Drawing.FontFamily("Segoe UI"), 8.25f);
+                e.CellElement.Font = headerFont;
                 e.CellElement.BackColor = System.Drawing.Color.FromArgb(230, 230, 230);
                 return;
             }
 
-            e.CellElement.Font = new System.Drawing.Font(new System.Drawing.FontFamily("Segoe UI"), 9f);
+            e.CellElement.Font = cellFont;
             if (e.CellElement.IsCurrentRow)
             {
                 e.CellElement.BorderBoxStyle = Telerik.WinControls.BorderBoxStyle.FourBorders;

@@ -14,6 +14,9 @@ namespace ElvoBex
     {
         private bool newVineyard;
         private ElvoBex.Models.vineyard vineyard;
+        // One header font and one cell font serve every cell the grid formats.
+        private System.Drawing.Font headerFont = new System.Drawing.Font("Segoe UI", 8.25f);
+        private System.Drawing.Font cellFont = new System.Drawing.Font("Segoe UI", 9f);
 
         public FrmVineyardProperties(Guid id)
         {
@@ -64,8 +67,13 @@ namespace ElvoBex
                 return;
             }
             // Blocks added, edited or removed in this dialog live only in the in-memory vineyard
-            // until this save.
-            ElvoBex.API.databaseFunctions.saveVineyard(this.vineyard);
+            // until this save. A failed save keeps the dialog open with the edits.
+            if (!ElvoBex.API.databaseFunctions.saveVineyard(this.vineyard))
+            {
+                MessageBox.Show(this, "The vineyard could not be saved. Please try again.", Application.ProductName,
+                MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -122,15 +130,13 @@ namespace ElvoBex
             }
             if (e.CellElement.GetType() == typeof(Telerik.WinControls.UI.GridHeaderCellElement))
             {
-                e.CellElement.Font = new
-                   System.Drawing.Font(new System.Drawing.FontFamily("Segoe UI"), 8.25f);
+                e.CellElement.Font = headerFont;
                 e.CellElement.BackColor = System.Drawing.Color.FromArgb(230, 230, 230);
                 return;
             }
             else
             {
-                e.CellElement.Font = new
-                    System.Drawing.Font(new System.Drawing.FontFamily("Segoe UI"), 9f);
+                e.CellElement.Font = cellFont;
             }
             if (e.CellElement.IsCurrentRow)
             {
@@ -177,13 +183,13 @@ namespace ElvoBex
             }
             else
             {
-                // Index can be -1 for a row element that is being laid out, so its position among
-                // the visible child rows is used instead. Even positions are white and odd ones
-                // light grey.
-                int rowIndex = e.RowElement.RowInfo.Index;
+                // The row's position among the visible, sorted child rows is used; Index, its
+                // place in the data, only when it is not among them. Even positions are white and
+                // odd ones light grey.
+                int rowIndex = e.RowElement.ViewTemplate.ChildRows.IndexOf(e.RowElement.RowInfo);
                 if (rowIndex == -1)
                 {
-                    rowIndex = e.RowElement.ViewTemplate.ChildRows.IndexOf(e.RowElement.RowInfo);
+                    rowIndex = e.RowElement.RowInfo.Index;
                 }
                 if ((rowIndex & 1) == 0)
                 {
@@ -198,8 +204,8 @@ namespace ElvoBex
         #endregion
         private void radGridViewBlocks_CellDoubleClick(object sender, GridViewCellEventArgs e)
         {
-            // A double-click reporting column -1 is not on a data column and is ignored.
-            if (e.ColumnIndex == -1)
+            // A double-click reporting column -1 or row -1 is not on a data cell and is ignored.
+            if (e.ColumnIndex == -1 || e.RowIndex == -1)
             {
                 return;
             }
@@ -278,12 +284,12 @@ namespace ElvoBex
                         if (this.radDropDownListSizeUnits.SelectedIndex == 0)
                         {
                             //  Acres to hectares
-                            b.size = (short)(b.size * 0.405);
+                            b.size = (short)Math.Round(b.size * 0.405);
                         }
                         else
                         {
                             //  Hectares to acres
-                            b.size = (short)(b.size * 2.47);
+                            b.size = (short)Math.Round(b.size * 2.47);
                         }
                     }
                     fillBlocksList();

@@ -24,6 +24,9 @@ namespace ElvoBex
 		#region "Parameters"
 
 		private ABCpdf11.Doc theDoc;
+		// One header font and one cell font serve every cell the grid formats.
+		private Font headerFont = new Font("Segoe UI", 8.25f);
+		private Font cellFont = new Font("Segoe UI", 9f);
 		private System.Drawing.Printing.PrintDocument mPrint;
 		private int mPage;
 		private int mPageSaved;
@@ -411,6 +414,8 @@ namespace ElvoBex
         }
         private void RadButtonElementOperationsVinificationWeightTags_Click(object sender, EventArgs e)
         {
+            // The document of an earlier print is let go before the next one is read.
+            if (this.theDoc != null) this.theDoc.Dispose();
             this.theDoc = new ABCpdf11.Doc();
             this.theDoc.Read(AppDomain.CurrentDomain.BaseDirectory + @"Weighmaster Certificate (CA).pdf");
 
@@ -463,13 +468,13 @@ namespace ElvoBex
 
             if (e.CellElement.GetType() == typeof(GridHeaderCellElement))
             {
-                e.CellElement.Font = new Font(new FontFamily("Segoe UI"), 8.25f);
+                e.CellElement.Font = headerFont;
                 e.CellElement.BackColor = Color.FromArgb(230, 230, 230);
 
                 return;
             }
 
-            e.CellElement.Font = new Font(new FontFamily("Segoe UI"), 9f);
+            e.CellElement.Font = cellFont;
 
             
             if (e.CellElement.IsCurrentRow)
@@ -518,13 +523,13 @@ namespace ElvoBex
             }
             else
             {
-                // Rows not yet indexed report -1, so their position is looked up among the
-                // template's child rows. Even positions are white and odd positions are light
-                // grey.
-                int index = e.RowElement.RowInfo.Index;
+                // The row's position is looked up among the template's sorted child rows; Index
+                // is used only for a row not among them. Even positions are white and odd
+                // positions are light grey.
+                int index = e.RowElement.ViewTemplate.ChildRows.IndexOf(e.RowElement.RowInfo);
                 if (index == -1)
                 {
-                    index = e.RowElement.ViewTemplate.ChildRows.IndexOf(e.RowElement.RowInfo);
+                    index = e.RowElement.RowInfo.Index;
                 }
 
                 if ((index & 0x1) == 0)
@@ -547,6 +552,7 @@ namespace ElvoBex
 
                 ABCpdf11.XSettings.InstallLicense("YOUR-ABCPDF-LICENSE-KEY");
 
+                if (this.theDoc != null) this.theDoc.Dispose();
                 // The form PDF is read from the executable's directory and must sit next to it.
                 this.theDoc = new ABCpdf11.Doc();
                 this.theDoc.Read(AppDomain.CurrentDomain.BaseDirectory + @"Weighmaster Certificate (CA).pdf");

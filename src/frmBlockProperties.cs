@@ -14,6 +14,9 @@ namespace ElvoBex
 	{
 		vineyard vineyard;
 		block block;
+		// One header font and one cell font serve every cell the grid formats.
+		Font headerFont = new Font("Segoe UI", 8.25f);
+		Font cellFont = new Font("Segoe UI", 9f);
 		private System.ComponentModel.IContainer components;
 		private Telerik.WinControls.UI.RadMaskedEditBox radMaskedEditBoxSize;
 		private Telerik.WinControls.UI.RadLabel radLabelSize;
@@ -136,12 +139,12 @@ namespace ElvoBex
 				return;
 			}
 
-			// Some rows report an index of -1, so their position in ChildRows is used instead,
-			// keeping the stripes alternating: 0 is white, 1 is light grey.
-			int rowIndex = e.RowElement.RowInfo.Index;
+			// The row's position in ChildRows follows the sort and keeps the stripes alternating:
+			// 0 is white, 1 is light grey. Index is used only for a row not in ChildRows.
+			int rowIndex = e.RowElement.ViewTemplate.ChildRows.IndexOf(e.RowElement.RowInfo);
 			if (rowIndex == -1)
 			{
-				rowIndex = e.RowElement.ViewTemplate.ChildRows.IndexOf(e.RowElement.RowInfo);
+				rowIndex = e.RowElement.RowInfo.Index;
 			}
 
 			if ((rowIndex % 2) == 0)
@@ -172,12 +175,12 @@ namespace ElvoBex
 
 			if (e.CellElement.GetType() == typeof(GridHeaderCellElement))
 			{
-				e.CellElement.Font = new Font(new System.Drawing.FontFamily("Segoe UI"), 8.25f);
+				e.CellElement.Font = headerFont;
 				e.CellElement.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
 				return;
 			}
 
-			e.CellElement.Font = new Font(new System.Drawing.FontFamily("Segoe UI"), 9f);
+			e.CellElement.Font = cellFont;
 			if (e.CellElement.IsCurrentRow == true)
 			{
 				e.CellElement.BorderBoxStyle = Telerik.WinControls.BorderBoxStyle.FourBorders;

@@ -60,6 +60,8 @@ namespace ElvoBex
 
         private void radGridViewVineyards_CellDoubleClick(object sender, GridViewCellEventArgs e)
         {
+            // A double-click on the header row opens nothing.
+            if (e.RowIndex == -1) return;
             radButtonEdit_Click(sender, e);
         }
     }

@@ -16,8 +16,8 @@ namespace ElvoBex.API
 
     /// <summary>
     /// Each call creates its own WebClient and blocks the calling thread until the service answers.
-    /// Every exception is swallowed, so callers cannot tell a network or parse failure from an
-    /// empty result.
+    /// Every exception is swallowed: loaders cannot tell a network or parse failure from an empty
+    /// result, and saves and deletes return false.
     /// </summary>
     class databaseFunctions
     {
@@ -39,9 +39,9 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    // Encoding.Default is the machine's code page on .NET Framework. Any charset
-                    // the response declares is not consulted.
-                    string requeststring = System.Text.Encoding.Default.GetString(result);
+                    // The service sends UTF-8, so the body is decoded as UTF-8 and not with the
+                    // machine's code page.
+                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
 
                     // JavaScriptSerializer does not read the Newtonsoft JsonProperty attributes on
                     // the models, so JSON keys must match the property names themselves.
@@ -77,7 +77,7 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.Default.GetString(result);
+                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
 
                     return (js.Deserialize<varietal>(requeststring));
                 }
@@ -108,7 +108,7 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.Default.GetString(result);
+                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
 
                     return (js.Deserialize<List<varietal>>(requeststring));
                 }
@@ -135,7 +135,7 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.Default.GetString(result);
+                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
 
                     return (js.Deserialize<List<varietal>>(requeststring));
                 }
@@ -153,45 +153,51 @@ namespace ElvoBex.API
 
         /// <summary>
         /// The whole list goes in one PUT body. An empty list serializes as [] and a null list as
-        /// null. Errors are discarded, so the caller never learns whether the save succeeded.
+        /// null. It returns false when the request fails.
         /// </summary>
-        public static void saveBlockVarietals(Guid id, List<varietal> varietals)
+        public static bool saveBlockVarietals(Guid id, List<varietal> varietals)
         {
             try
             {
                 WebClient wc = new WebClient();
                 wc.Headers.Add(HttpRequestHeader.ContentType, "application/json;charset=UTF-8");
+                wc.Encoding = System.Text.Encoding.UTF8;
 
                 JavaScriptSerializer js = new JavaScriptSerializer();
 
                 string requeststring = js.Serialize(varietals);
 
                 wc.UploadString(Properties.Settings.Default.ApiUrl + "Blocks/varietals/" + id.ToString(), "PUT", requeststring);
+                return true;
             }
             catch { }
+            return false;
         }
 
         /// <summary>
         /// The serializer writes every public property, so the block's varietals list is posted
-        /// with it. No result or error reaches the caller.
+        /// with it. It returns false when the request fails.
         /// </summary>
-        public static void saveBlock(block block)
+        public static bool saveBlock(block block)
         {
             try
             {
                 WebClient wc = new WebClient();
                 wc.Headers.Add(HttpRequestHeader.ContentType, "application/json;charset=UTF-8");
+                wc.Encoding = System.Text.Encoding.UTF8;
 
                 JavaScriptSerializer js = new JavaScriptSerializer();
 
                 string requeststring = js.Serialize(block);
 
                 wc.UploadString(Properties.Settings.Default.ApiUrl + "Blocks", "POST", requeststring);
+                return true;
             }
             catch { }
+            return false;
         }
 
-        public static void deleteBlock(Guid id)
+        public static bool deleteBlock(Guid id)
         {
             try
             {
@@ -201,8 +207,10 @@ namespace ElvoBex.API
                 // UploadString is used only to send the DELETE verb. The empty string means the
                 // request carries no body.
                 wc.UploadString(Properties.Settings.Default.ApiUrl + "Blocks/" + id.ToString(), "DELETE", "");
+                return true;
             }
             catch { }
+            return false;
         }
 
         public static List<vineyard> loadVineyards()
@@ -217,7 +225,7 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.Default.GetString(result);
+                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
 
                     return (js.Deserialize<List<vineyard>>(requeststring));
                 }
@@ -246,7 +254,7 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.Default.GetString(result);
+                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
 
                     return (js.Deserialize<vineyard>(requeststring));
                 }
@@ -261,23 +269,26 @@ namespace ElvoBex.API
         }
 
         /// <summary>
-        /// Nested blocks and their varietals are serialized into the same POST body. A failure is
-        /// silent.
+        /// Nested blocks and their varietals are serialized into the same POST body. It returns
+        /// false when the request fails.
         /// </summary>
-        public static void saveVineyard(vineyard vineyard)
+        public static bool saveVineyard(vineyard vineyard)
         {
             try
             {
                 WebClient wc = new WebClient();
                 wc.Headers.Add(HttpRequestHeader.ContentType, "application/json;charset=UTF-8");
+                wc.Encoding = System.Text.Encoding.UTF8;
 
                 JavaScriptSerializer js = new JavaScriptSerializer();
 
                 string requeststring = js.Serialize(vineyard);
 
                 wc.UploadString(Properties.Settings.Default.ApiUrl + "Vineyards", "POST", requeststring);
+                return true;
             }
             catch { }
+            return false;
         }
 
         public static List<block> loadBlocks()
@@ -292,7 +303,7 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.Default.GetString(result);
+                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
 
                     return (js.Deserialize<List<block>>(requeststring));
                 }
@@ -319,7 +330,7 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.Default.GetString(result);
+                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
 
                     return (js.Deserialize<List<block>>(requeststring));
                 }
@@ -345,7 +356,7 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.Default.GetString(result);
+                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
 
                     return (js.Deserialize<block>(requeststring));
                 }

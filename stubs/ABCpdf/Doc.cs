@@ -97,7 +97,7 @@ namespace WebSupergoo.ABCpdf11
         }
     }
 
-    public class Doc
+    public class Doc : System.IDisposable
     {
         internal readonly List<List<TextItem>> Content = new List<List<TextItem>>();
         private readonly List<XRect> cropBoxes = new List<XRect>();
@@ -142,6 +142,13 @@ namespace WebSupergoo.ABCpdf11
             }
             PageNumber = PageCount > 0 ? 1 : 0;
             Rect.String = CropBox.String;
+        }
+
+        /// <summary>Lets go of the pages and fields read.</summary>
+        public void Dispose()
+        {
+            Content.Clear();
+            Form.Fields.Clear();
         }
 
         /// <summary>Takes the stamped values into the page for good: the fields are gone.</summary>

@@ -71,8 +71,10 @@ namespace Telerik.WinControls.UI
 
     public class GridViewCellEventArgs : EventArgs
     {
-        public GridViewCellEventArgs(int columnIndex, object activeEditor) { ColumnIndex = columnIndex; ActiveEditor = activeEditor; }
+        public GridViewCellEventArgs(int columnIndex, int rowIndex, object activeEditor) { ColumnIndex = columnIndex; RowIndex = rowIndex; ActiveEditor = activeEditor; }
         public int ColumnIndex { get; private set; }
+        /// <summary>The row's place in the grid, or -1 for the header row.</summary>
+        public int RowIndex { get; private set; }
         public object ActiveEditor { get; private set; }
     }
 
@@ -305,7 +307,7 @@ namespace Telerik.WinControls.UI
             Grid.CellEndEdit += (sender, e) => ActiveEditor = null;
             Grid.CellValueChanged += WriteToDataSource;
             Grid.SelectionChanged += (sender, e) => SelectionChanged?.Invoke(this, e);
-            Grid.CellDoubleClick += (sender, e) => { if (e.RowIndex >= 0) CellDoubleClick?.Invoke(this, new GridViewCellEventArgs(e.ColumnIndex, ActiveEditor)); };
+            Grid.CellDoubleClick += (sender, e) => CellDoubleClick?.Invoke(this, new GridViewCellEventArgs(e.ColumnIndex, e.RowIndex, ActiveEditor));
             Grid.Click += (sender, e) => OnClick(e);
         }
 
@@ -400,7 +402,7 @@ namespace Telerik.WinControls.UI
         private void InitializeEditor(object sender, DataGridViewCellCancelEventArgs e)
         {
             ActiveEditor = Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? checkBoxEditor : null;
-            CellEditorInitialized?.Invoke(this, new GridViewCellEventArgs(e.ColumnIndex, ActiveEditor));
+            CellEditorInitialized?.Invoke(this, new GridViewCellEventArgs(e.ColumnIndex, e.RowIndex, ActiveEditor));
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace ElvoBex.Tests
         public void Block_IsSavedChangedGivenVarietalsAndDeleted()
         {
             block block = new block { vineyard = hillsideRanch, name = "South Knoll", size = 3 };
-            databaseFunctions.saveBlock(block);
+            Assert.True(databaseFunctions.saveBlock(block));
             Assert.Equal("South Knoll", databaseFunctions.loadBlock(block.id).name);
 
             block.name = "South Knoll Terrace";
@@ -51,10 +51,10 @@ namespace ElvoBex.Tests
             Assert.Equal(new[] { "South Knoll Terrace" }, databaseFunctions.loadBlocksForVineyard(hillsideRanch).Where(b => b.id == block.id).Select(b => b.name));
             Assert.Contains(databaseFunctions.loadBlocks(), b => b.id == block.id);
 
-            databaseFunctions.saveBlockVarietals(block.id, new List<varietal> { databaseFunctions.loadVarietal(zinfandel) });
+            Assert.True(databaseFunctions.saveBlockVarietals(block.id, new List<varietal> { databaseFunctions.loadVarietal(zinfandel) }));
             Assert.Equal(new[] { "Zinfandel" }, databaseFunctions.loadVarietalsForBlock(block.id).Select(v => v.name));
 
-            databaseFunctions.deleteBlock(block.id);
+            Assert.True(databaseFunctions.deleteBlock(block.id));
             Assert.Null(databaseFunctions.loadBlock(block.id));
         }
 
@@ -94,6 +94,10 @@ namespace ElvoBex.Tests
                 Assert.Null(databaseFunctions.loadVarietal(Guid.NewGuid()));
                 Assert.Null(databaseFunctions.loadVineyard(hillsideRanch));
                 Assert.Null(databaseFunctions.loadBlock(northSlope));
+                Assert.False(databaseFunctions.saveBlock(new block { vineyard = hillsideRanch, name = "South Knoll", size = 3 }));
+                Assert.False(databaseFunctions.saveBlockVarietals(northSlope, new List<varietal>()));
+                Assert.False(databaseFunctions.deleteBlock(northSlope));
+                Assert.False(databaseFunctions.saveVineyard(new vineyard { name = "Mesa Vista", size = 9 }));
                 Ui.Run(() =>
                 {
                     using (MainWindow window = new MainWindow())

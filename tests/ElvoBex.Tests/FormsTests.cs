@@ -84,7 +84,7 @@ namespace ElvoBex.Tests
             WithVineyard(Guid.Empty, (form, blocks) =>
             {
                 Ui.Field<RadTextBoxControl>(form, "radTextBoxControlName").Text = "Oak Knoll";
-                Ui.Field<RadMaskedEditBox>(form, "radMaskedEditBoxSize").Text = "10";
+                Ui.Field<RadMaskedEditBox>(form, "radMaskedEditBoxSize").Text = "";
                 Ui.OnDialog<FrmBlockProperties>(block =>
                 {
                     Ui.Field<RadTextBoxControl>(block, "radTextBoxControlName").Text = "Knoll Top";
@@ -93,6 +93,19 @@ namespace ElvoBex.Tests
                 });
                 Ui.Click(form, "ADD");
                 Assert.Equal(new[] { "Knoll Top 6" }, Cells(blocks, "Name", "Size"));
+                Ui.Field<RadMaskedEditBox>(form, "radMaskedEditBoxSize").Text = "10";
+                Properties.Settings.Default["ApiUrl"] = "http://127.0.0.1:9/API/";
+                try
+                {
+                    Ui.Answer("OK");
+                    Ui.Click(form, "OK");
+                    Assert.False(Ui.Unanswered);
+                    Assert.Equal(DialogResult.None, form.DialogResult);
+                }
+                finally
+                {
+                    Properties.Settings.Default["ApiUrl"] = Api.Url;
+                }
                 Ui.Click(form, "OK");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 vineyard saved = databaseFunctions.loadVineyards().Single(v => v.name == "Oak Knoll");
@@ -108,14 +121,14 @@ namespace ElvoBex.Tests
                 RadDropDownList units = Ui.Field<RadDropDownList>(form, "radDropDownListSizeUnits");
                 Ui.Answer("Yes");
                 units.SelectedIndex = 1;
-                Assert.Equal(new[] { "Creek Bench 4", "North Slope 4", "Upper Terrace 3" }, Cells(blocks, "Name", "Size"));
+                Assert.Equal(new[] { "Creek Bench 4", "North Slope 5", "Upper Terrace 3" }, Cells(blocks, "Name", "Size"));
                 Ui.Answer("Cancel");
                 units.SelectedIndex = 0;
                 Assert.Equal(1, units.SelectedIndex);
-                Assert.Equal(new[] { "Creek Bench 4", "North Slope 4", "Upper Terrace 3" }, Cells(blocks, "Name", "Size"));
+                Assert.Equal(new[] { "Creek Bench 4", "North Slope 5", "Upper Terrace 3" }, Cells(blocks, "Name", "Size"));
                 Ui.Answer("Yes");
                 units.SelectedIndex = 0;
-                Assert.Equal(new[] { "Creek Bench 9", "North Slope 9", "Upper Terrace 7" }, Cells(blocks, "Name", "Size"));
+                Assert.Equal(new[] { "Creek Bench 10", "North Slope 12", "Upper Terrace 7" }, Cells(blocks, "Name", "Size"));
             });
         }
 
