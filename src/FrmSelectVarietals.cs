@@ -10,9 +10,9 @@ namespace ElvoBex
     {
         List<varietal> varietals;
         block block;
-        // One header font and one cell font serve every cell the grid formats.
-        System.Drawing.Font headerFont = new System.Drawing.Font("Segoe UI", 8.25f);
-        System.Drawing.Font cellFont = new System.Drawing.Font("Segoe UI", 9f);
+        // One header font and one cell font serve every cell of every window of this form.
+        static readonly System.Drawing.Font headerFont = new System.Drawing.Font("Segoe UI", 8.25f);
+        static readonly System.Drawing.Font cellFont = new System.Drawing.Font("Segoe UI", 9f);
 
         /// <summary>
         /// Loads every varietal and ticks those already in the given block.

@@ -14,9 +14,9 @@ namespace ElvoBex
     {
         private bool newVineyard;
         private ElvoBex.Models.vineyard vineyard;
-        // One header font and one cell font serve every cell the grid formats.
-        private System.Drawing.Font headerFont = new System.Drawing.Font("Segoe UI", 8.25f);
-        private System.Drawing.Font cellFont = new System.Drawing.Font("Segoe UI", 9f);
+        // One header font and one cell font serve every cell of every window of this form.
+        private static readonly System.Drawing.Font headerFont = new System.Drawing.Font("Segoe UI", 8.25f);
+        private static readonly System.Drawing.Font cellFont = new System.Drawing.Font("Segoe UI", 9f);
 
         public FrmVineyardProperties(Guid id)
         {

@@ -24,9 +24,9 @@ namespace ElvoBex
 		#region "Parameters"
 
 		private ABCpdf11.Doc theDoc;
-		// One header font and one cell font serve every cell the grid formats.
-		private Font headerFont = new Font("Segoe UI", 8.25f);
-		private Font cellFont = new Font("Segoe UI", 9f);
+		// One header font and one cell font serve every cell of every window of this form.
+		private static readonly Font headerFont = new Font("Segoe UI", 8.25f);
+		private static readonly Font cellFont = new Font("Segoe UI", 9f);
 		private System.Drawing.Printing.PrintDocument mPrint;
 		private int mPage;
 		private int mPageSaved;

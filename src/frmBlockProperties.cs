@@ -14,9 +14,9 @@ namespace ElvoBex
 	{
 		vineyard vineyard;
 		block block;
-		// One header font and one cell font serve every cell the grid formats.
-		Font headerFont = new Font("Segoe UI", 8.25f);
-		Font cellFont = new Font("Segoe UI", 9f);
+		// One header font and one cell font serve every cell of every window of this form.
+		static readonly Font headerFont = new Font("Segoe UI", 8.25f);
+		static readonly Font cellFont = new Font("Segoe UI", 9f);
 		private System.ComponentModel.IContainer components;
 		private Telerik.WinControls.UI.RadMaskedEditBox radMaskedEditBoxSize;
 		private Telerik.WinControls.UI.RadLabel radLabelSize;
