@@ -1,7 +1,4 @@
-using System;
-using System.Net;
 using System.Text;
-using System.Collections.Generic;
 
 
 namespace ElvoBex.API
@@ -41,11 +38,11 @@ namespace ElvoBex.API
 
                     // The service sends UTF-8, so the body is decoded as UTF-8 and not with the
                     // machine's code page.
-                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
+                    string responsestring = System.Text.Encoding.UTF8.GetString(result);
 
                     // JavaScriptSerializer does not read the Newtonsoft JsonProperty attributes on
                     // the models, so JSON keys must match the property names themselves.
-                    return (js.Deserialize<List<WeightTags>>(requeststring));
+                    return (js.Deserialize<List<WeightTags>>(responsestring));
                 }
                 else
                 {
@@ -77,9 +74,9 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
+                    string responsestring = System.Text.Encoding.UTF8.GetString(result);
 
-                    return (js.Deserialize<varietal>(requeststring));
+                    return (js.Deserialize<varietal>(responsestring));
                 }
                 else
                 {
@@ -108,9 +105,9 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
+                    string responsestring = System.Text.Encoding.UTF8.GetString(result);
 
-                    return (js.Deserialize<List<varietal>>(requeststring));
+                    return (js.Deserialize<List<varietal>>(responsestring));
                 }
                 else
                 {
@@ -135,9 +132,9 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
+                    string responsestring = System.Text.Encoding.UTF8.GetString(result);
 
-                    return (js.Deserialize<List<varietal>>(requeststring));
+                    return (js.Deserialize<List<varietal>>(responsestring));
                 }
                 else
                 {
@@ -225,9 +222,9 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
+                    string responsestring = System.Text.Encoding.UTF8.GetString(result);
 
-                    return (js.Deserialize<List<vineyard>>(requeststring));
+                    return (js.Deserialize<List<vineyard>>(responsestring));
                 }
                 else
                 {
@@ -254,9 +251,9 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
+                    string responsestring = System.Text.Encoding.UTF8.GetString(result);
 
-                    return (js.Deserialize<vineyard>(requeststring));
+                    return (js.Deserialize<vineyard>(responsestring));
                 }
                 else
                 {
@@ -303,9 +300,9 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
+                    string responsestring = System.Text.Encoding.UTF8.GetString(result);
 
-                    return (js.Deserialize<List<block>>(requeststring));
+                    return (js.Deserialize<List<block>>(responsestring));
                 }
                 else
                 {
@@ -330,9 +327,9 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
+                    string responsestring = System.Text.Encoding.UTF8.GetString(result);
 
-                    return (js.Deserialize<List<block>>(requeststring));
+                    return (js.Deserialize<List<block>>(responsestring));
                 }
                 else
                 {
@@ -356,9 +353,9 @@ namespace ElvoBex.API
                 {
                     JavaScriptSerializer js = new JavaScriptSerializer();
 
-                    string requeststring = System.Text.Encoding.UTF8.GetString(result);
+                    string responsestring = System.Text.Encoding.UTF8.GetString(result);
 
-                    return (js.Deserialize<block>(requeststring));
+                    return (js.Deserialize<block>(responsestring));
                 }
                 else
                 {
