@@ -134,7 +134,6 @@ namespace ElvoBex
                 }
 
                 // Block
-                Guid blockID = weightTag.block;
                 if (blocks != null)
                 {
                     block block = blocks.Find(x => x.id == weightTag.block);
