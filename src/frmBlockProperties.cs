@@ -58,11 +58,11 @@ namespace ElvoBex
 			{
 				GridViewRowInfo row = radGridViewVarietals.Rows.AddNew();
 				row.Tag = v;
-				row.Cells["id"].Value = v.id.ToString();
+				row.Cells["ID"].Value = v.id.ToString();
 				// With an empty default id, no row matches, so no box starts checked.
-				row.Cells["default"].Value = (block.defaultVarietal == v.id);
-				row.Cells["name"].Value = v.name;
-				row.Cells["color"].Value = v.color;
+				row.Cells["Default"].Value = (block.defaultVarietal == v.id);
+				row.Cells["Name"].Value = v.name;
+				row.Cells["Color"].Value = v.color;
 			}
 			// Skipped on an empty list, where there is no row to make current.
 			if (radGridViewVarietals.Rows.Count > 0)
@@ -90,7 +90,7 @@ namespace ElvoBex
 			block.defaultVarietal = Guid.Empty;
 			foreach (GridViewRowInfo row in radGridViewVarietals.Rows)
 			{
-				if (Convert.ToBoolean(row.Cells["default"].Value))
+				if (Convert.ToBoolean(row.Cells["Default"].Value))
 				{
 					block.defaultVarietal = ((varietal)row.Tag).id;
 					break;
@@ -130,12 +130,12 @@ namespace ElvoBex
 			// so they override the alternating colours.
 			if (e.RowElement.IsCurrent)
 			{
-				e.RowElement.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(159)))), ((int)(((byte)(169)))), ((int)(((byte)(194)))));
+				e.RowElement.BackColor = System.Drawing.Color.FromArgb(159, 169, 194);
 				return;
 			}
 			else if (e.RowElement.IsSelected)
 			{
-				e.RowElement.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(209)))), ((int)(((byte)(219)))), ((int)(((byte)(244)))));
+				e.RowElement.BackColor = System.Drawing.Color.FromArgb(209, 219, 244);
 				return;
 			}
 
@@ -149,12 +149,12 @@ namespace ElvoBex
 
 			if ((rowIndex % 2) == 0)
 			{
-				e.RowElement.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+				e.RowElement.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
 				return;
 			}
 			else
 			{
-				e.RowElement.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(245)))), ((int)(((byte)(245)))), ((int)(((byte)(245)))));
+				e.RowElement.BackColor = System.Drawing.Color.FromArgb(245, 245, 245);
 				return;
 			}
 		}
@@ -176,7 +176,7 @@ namespace ElvoBex
 			if (e.CellElement.GetType() == typeof(GridHeaderCellElement))
 			{
 				e.CellElement.Font = headerFont;
-				e.CellElement.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+				e.CellElement.BackColor = System.Drawing.Color.FromArgb(230, 230, 230);
 				return;
 			}
 
@@ -184,10 +184,10 @@ namespace ElvoBex
 			if (e.CellElement.IsCurrentRow == true)
 			{
 				e.CellElement.BorderBoxStyle = Telerik.WinControls.BorderBoxStyle.FourBorders;
-				e.CellElement.BorderTopColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-				e.CellElement.BorderBottomColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-				e.CellElement.BorderLeftColor = System.Drawing.Color.FromArgb(((int)(((byte)(233)))), ((int)(((byte)(236)))), ((int)(((byte)(233)))));
-				e.CellElement.BorderRightColor = System.Drawing.Color.FromArgb(((int)(((byte)(233)))), ((int)(((byte)(236)))), ((int)(((byte)(233)))));
+				e.CellElement.BorderTopColor = System.Drawing.Color.FromArgb(0, 0, 0);
+				e.CellElement.BorderBottomColor = System.Drawing.Color.FromArgb(0, 0, 0);
+				e.CellElement.BorderLeftColor = System.Drawing.Color.FromArgb(233, 236, 233);
+				e.CellElement.BorderRightColor = System.Drawing.Color.FromArgb(233, 236, 233);
 			}
 			else
 			{
@@ -202,7 +202,7 @@ namespace ElvoBex
 			if (e.CellElement.IsCurrent == true)
 			{
 				e.CellElement.NumberOfColors = 1;
-				e.CellElement.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(159)))), ((int)(((byte)(169)))), ((int)(((byte)(194)))));
+				e.CellElement.BackColor = System.Drawing.Color.FromArgb(159, 169, 194);
 			}
 			else
 			{
