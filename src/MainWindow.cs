@@ -696,7 +696,7 @@ namespace ElvoBex
         }
         #endregion
 
-        #region "Main Menu"
+        #region Windows Form Designer generated code
 
         protected override void Dispose(bool disposing)
 		{
